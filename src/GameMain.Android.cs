@@ -16,6 +16,7 @@ using Microsoft.Xna.Framework.GamerServices;
 using Polenter.Serialization;
 using Android.Gms.Ads;
 using Android.Support.V4.App;
+using admobDemo.AndroidPhone.ad;
 
 namespace KidsBalloon
 {

@@ -71,6 +71,12 @@ namespace KidsBalloon
                     RaiseNextLevelEvent((int)GameState.Level1,m_activateOn,(int)GameState.MainMenu);
                 }
 
+                //to check if user hits about button
+                if (userTouchRect.Intersects(m_aboutRect))
+                {
+                    RaiseNextLevelEvent(44, m_activateOn, (int)GameState.MainMenu);
+                }
+
                 //to check if user hits sound on or off buttons
                 if (userTouchRect.Intersects(m_soundRect) && m_activateOn)
                 {

@@ -26,7 +26,19 @@ namespace KidsBalloon
              base.Initialize(sprite, content,scalefactX, scalefactY, levelNum);
              
             m_background = ContentBackUp.LoadTexture("Content/Others/go1");
+            ExitRect = new Rectangle((int)(590 * m_scalingFactX), (int)(360 * m_scalingFactY), (int)(140 * m_scalingFactX), (int)(35 * m_scalingFactY));
 
+        }
+
+        /// <summary>
+        /// A tap on the exit button ends the game.
+        /// </summary>
+        public override void Update(GestureSample gesture)
+        {
+            if (gesture.GestureType == GestureType.Tap && new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, 50, 50).Intersects(ExitRect))
+            {
+                RaiseExitEvent();
+            }
         }
 
         /// <summary>

@@ -217,9 +217,8 @@ namespace KidsBalloon
                         {
                             m_drag = false;
 
-                            // A hit is correct only on the next expected id, m_ballonId. A balloon
-                            // sharing the arrow's id of 20 never counts as correct.
-                            if (b.GameParam.ObjectId != m_arrow.GameParam.ObjectId && b.GameParam.ObjectId == m_ballonId)
+                            // A hit is correct only on the next expected id, m_ballonId.
+                            if (b.GameParam.ObjectId == m_ballonId)
                             {
                                 m_hitCount++;
                                 m_hit = true;
