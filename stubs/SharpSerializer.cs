@@ -1,7 +1,6 @@
 // Stand-in for Polenter.Serialization.SharpSerializer, which NuGet does not serve here.
 // It writes the object to the file with its type name through Newtonsoft.Json and reads it back;
-// a missing file throws, as the caller expects. The folder is made when missing, as it always
-// stands on the device.
+// a missing file throws, as the caller expects.
 using System.IO;
 using Newtonsoft.Json;
 
@@ -13,7 +12,6 @@ namespace Polenter.Serialization
 
         public void Serialize(object data, string filename)
         {
-            Directory.CreateDirectory(Path.GetDirectoryName(filename));
             File.WriteAllText(filename, JsonConvert.SerializeObject(data, s_settings));
         }
 
