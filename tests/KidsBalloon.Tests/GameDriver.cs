@@ -47,7 +47,8 @@ namespace KidsBalloon.Tests
 
         /// <summary>
         /// Holds every balloon still and out of the arrow's path, puts the target (if any) just in
-        /// front of the bow, shoots level and runs the frames the arrow needs to return to the bow.
+        /// front of the bow, shoots level with the bow and runs the frames the arrow needs to return
+        /// to the bow.
         /// </summary>
         public void Shoot(int targetId)
         {
