@@ -1,4 +1,3 @@
-using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -109,7 +108,7 @@ namespace KidsBalloon
             if (CurrentScreen != null)
                 CurrentScreen.Update(gesture);
             else if (gesture.GestureType == GestureType.Tap)
-                Open(new GameOptionScreen(m_soundOn), (int)GameState.MainMenu);
+                OpenMainMenu();
         }
 
         protected override void Draw(GameTime gameTime)
@@ -138,6 +137,11 @@ namespace KidsBalloon
             screen.Initialize(m_spriteBatch, m_contentBackup, m_scalingFactX, m_scalingFactY, levelNum);
         }
 
+        private void OpenMainMenu()
+        {
+            Open(new GameOptionScreen(m_soundOn), (int)GameState.MainMenu);
+        }
+
         private void StartLevel(int level)
         {
             switch (level)
@@ -157,16 +161,14 @@ namespace KidsBalloon
         /// </summary>
         private void OnNextLevel(int level, bool status, int succlevel)
         {
-            if (level == 0)
-                Open(new GameOptionScreen(m_soundOn), (int)GameState.MainMenu);
+            if (level == 0 || (level == 55 && succlevel >= 5))
+                OpenMainMenu();
             else if (level == 44)
                 Open(new About(m_soundOn), level);
             else if (level == 22)
                 Open(new PlayerOption(), level);
-            else if (level == 55 && succlevel < 5)
-                StartLevel(succlevel + 1);
             else if (level == 55)
-                Open(new GameOptionScreen(m_soundOn), (int)GameState.MainMenu);
+                StartLevel(succlevel + 1);
             else if (succlevel == (int)GameState.MainMenu && GameInfo.LevelCompleted != 0)
                 Open(new PlayerOption(), level);
             else
