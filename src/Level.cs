@@ -261,18 +261,17 @@ namespace KidsBalloon
                             RaiseFailureEvent(m_levelNumber);
                         }
                     }
-                    // The first letter visited clears m_hit, so only this balloon's letter is
-                    // deactivated.
+                    // After a correct hit, the letter of the balloon just hit (m_letterMaxId - 1)
+                    // is deactivated. m_hit stays set, so Draw returns the arrow to the bow.
                     foreach (var l in Letters)
                     {
                         if (m_hit)
                         {
                             
-                            if (b.GameParam.ObjectId == l.GameParam.ObjectId)
+                            if (m_letterMaxId - 1 == l.GameParam.ObjectId)
                             {
                                 l.GameParam.IsObjectActive = false;
                             }
-                            m_hit = false;
                         }
                     }
                 }

@@ -186,7 +186,7 @@ namespace KidsBalloon
 			// has been drawn.
 			if (m_bgift1) {
 				// The counter wraps to 1 after the last gift, e.g. with four gifts the fifth tap
-				// shows the first again.
+				// shows the first again; the previous arrow steps back, from the first to the last.
 				if (mouseRectangle.Intersects (m_nextGiftRect)) {
 					m_giftcnt++;
 					if (m_giftcnt > m_giftcnt1) {
@@ -196,10 +196,10 @@ namespace KidsBalloon
 				}
 
 				if (mouseRectangle.Intersects (m_prevGiftRect)) {
-					m_giftcnt++;
-					if (m_giftcnt > m_giftcnt1) {
+					m_giftcnt--;
+					if (m_giftcnt < 1) {
 						m_gameOver = true;
-						m_giftcnt = 1;
+						m_giftcnt = m_giftcnt1;
 					}
 				}
 				if (mouseRectangle.Intersects (m_succPageRect)) {

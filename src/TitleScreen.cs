@@ -26,17 +26,19 @@ namespace KidsBalloon
             m_scalingFactY = scalingFactY;
             m_title = contentBackup.LoadTexture("Content/Others/Title");
             m_name = contentBackup.LoadTexture("Content/Others/Balloon");
-            // Starts 100 scaled units from the top-left, e.g. (150, 150) at scale 1.5.
-            m_move = new Vector2(MoveX * scalingFactX, MoveX * scalingFactY);
+            // Starts 100 scaled units from the left and 50 from the top, e.g. (150, 75) at scale 1.5.
+            m_move = new Vector2(MoveX * scalingFactX, MoveY * scalingFactY);
 
         }
 
 
         public void Update(GameTime gameTime)
         {
-            // The step is truncated to whole pixels, e.g. scale 1.4 gives 2. Nothing here resets
-            // X.
+            // The step is truncated to whole pixels, e.g. scale 1.4 gives 2. Past the right edge,
+            // the name comes back in from the left.
             m_move.X += (int)(2 * m_scalingFactX);
+            if (m_move.X > 800 * m_scalingFactX)
+                m_move.X = -m_name.Width;
 
         }
 

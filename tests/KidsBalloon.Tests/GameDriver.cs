@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using KidsBalloon;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -47,10 +48,10 @@ namespace KidsBalloon.Tests
 
         /// <summary>
         /// Holds every balloon still and out of the arrow's path, puts the target (if any) just in
-        /// front of the bow, shoots level with the bow and runs the frames the arrow needs to return
-        /// to the bow.
+        /// front of the bow, shoots level with the bow and runs the frames a missing arrow needs to
+        /// return to the bow.
         /// </summary>
-        public void Shoot(int targetId)
+        public void Shoot(int targetId, int frames = 30)
         {
             foreach (Ballon b in Level.Ballons)
             {
@@ -64,9 +65,15 @@ namespace KidsBalloon.Tests
             }
             Gesture(GestureType.FreeDrag, 50, 300);
             Gesture(GestureType.DragComplete, 0, 0);
-            for (int frame = 0; frame < 30; frame++)
+            for (int frame = 0; frame < frames; frame++)
                 Game.RunOneFrame();
         }
+
+        /// <summary>
+        /// A private field of a screen, for what the screen only shows by drawing.
+        /// </summary>
+        internal static T Field<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
 
         internal Ballon Balloon(int id) => Level.Ballons.First(b => b.GameParam.ObjectId == id);
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using Microsoft.Xna.Framework;
 using Xunit;
 
 namespace KidsBalloon.Tests
@@ -76,6 +77,19 @@ namespace KidsBalloon.Tests
         }
 
         [Fact]
+        public void ACorrectHitPutsAwayItsLetterAndReturnsTheArrowToTheBowAtOnce()
+        {
+            using var driver = new GameDriver();
+            driver.Play();
+            // Six frames after the hit, an arrow still in flight would be past balloon 2's place.
+            driver.Shoot(1, frames: 6);
+            Assert.False(driver.Level.Letters[0].GameParam.IsObjectActive);
+            Assert.True(driver.Level.Letters[1].GameParam.IsObjectActive);
+            driver.Shoot(2);
+            Assert.True(driver.Balloon(2).IsHit);
+        }
+
+        [Fact]
         public void AWrongBalloonOpensGameOver()
         {
             using var driver = new GameDriver();
@@ -110,6 +124,35 @@ namespace KidsBalloon.Tests
             Assert.IsType<SuccessScreen>(driver.Game.CurrentScreen);
             driver.Tap(640, 430);
             Assert.IsType(expected, driver.Game.CurrentScreen);
+        }
+
+        [Fact]
+        public void TheGiftArrowsStepForwardAndBackThroughTheOpenBoxsGifts()
+        {
+            using var driver = new GameDriver();
+            driver.Play();
+            driver.ClearLevel();
+            ILevel success = driver.Game.CurrentScreen;
+            driver.Tap(345, 205);
+            driver.Tap(685, 220);
+            Assert.Equal(2, GameDriver.Field<int>(success, "m_giftcnt"));
+            driver.Tap(95, 220);
+            Assert.Equal(1, GameDriver.Field<int>(success, "m_giftcnt"));
+            // Level 1's box holds four gifts: back from the first is the last.
+            driver.Tap(95, 220);
+            Assert.Equal(4, GameDriver.Field<int>(success, "m_giftcnt"));
+        }
+
+        [Fact]
+        public void TheTitleNameStartsAtItsPlaceAndComesBackAfterCrossingTheScreen()
+        {
+            using var driver = new GameDriver();
+            var title = new TitleScreen();
+            title.Initialize(new ContentBackup(driver.Game.Services), 1.5f, 1.5f);
+            Assert.Equal(new Vector2(150, 75), GameDriver.Field<Vector2>(title, "m_move"));
+            for (int frame = 0; frame < 1000; frame++)
+                title.Update(new GameTime());
+            Assert.True(GameDriver.Field<Vector2>(title, "m_move").X <= 800 * 1.5f);
         }
 
         [Fact]
