@@ -32,9 +32,6 @@ namespace KidsBalloon
         {
             if (m_released)
             {
-                GameParam.PositionX = GameParam.PositionX;
-                GameParam.PositionY = GameParam.PositionY;
-
                 // The clock advances 1/30 per draw, not by real elapsed time.
                 m_time += 0.03333333333333333;
                 SetPosition();
