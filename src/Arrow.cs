@@ -15,16 +15,16 @@ namespace KidsBalloon
         public float m_angle;
         public bool m_released;
 
-        private float m_screenWidth;
-        private float m_screenHeight;
+        private float m_scalingFactX;
+        private float m_scalingFactY;
         public Arrow(ObjectParams objectparams) : base (objectparams)
         {
         }
 
-        public override void Initialize(ContentBackup content,float width, float height)
+        public override void Initialize(ContentBackup content,float scalingFactX, float scalingFactY)
         {
-            m_screenWidth = width;
-            m_screenHeight = height;
+            m_scalingFactX = scalingFactX;
+            m_scalingFactY = scalingFactY;
             TextureRight = GameParam.BackUp.LoadTexture(GameParam.Images[0]);
         }
 
@@ -41,7 +41,7 @@ namespace KidsBalloon
             {
                 // The rotation origin (30, 7.5) is scaled by the screen factors, while the sprite
                 // itself is drawn at scale 1.
-                spriteBatch.Draw(TextureRight, new Vector2(GameParam.PositionX, GameParam.PositionY), null, Color.White, m_angle, new Vector2(30 * m_screenWidth, 7.5f * m_screenHeight), 1.0f, SpriteEffects.None, 1f);
+                spriteBatch.Draw(TextureRight, new Vector2(GameParam.PositionX, GameParam.PositionY), null, Color.White, m_angle, new Vector2(30 * m_scalingFactX, 7.5f * m_scalingFactY), 1.0f, SpriteEffects.None, 1f);
             }
         }
 

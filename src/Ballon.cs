@@ -15,8 +15,8 @@ namespace KidsBalloon
         private Texture2D m_objectTextureRight;
         private Texture2D m_objectTextureLeft;
         private bool m_move = true;
-        private float ScreenWidth;
-        private float ScreenHeight;
+        private float m_scalingFactX;
+        private float m_scalingFactY;
         
         #endregion members
 
@@ -32,10 +32,10 @@ namespace KidsBalloon
             
         }
 
-        public override void Initialize(ContentBackup content,float width,float height)
+        public override void Initialize(ContentBackup content,float scalingFactX,float scalingFactY)
         {
-            ScreenWidth = width;
-            ScreenHeight = height;
+            m_scalingFactX = scalingFactX;
+            m_scalingFactY = scalingFactY;
             // Initializing always makes the balloon active.
             GameParam.IsObjectActive = true;
             TextureRight = GameParam.BackUp.LoadTexture(GameParam.Images[0]);
@@ -48,7 +48,7 @@ namespace KidsBalloon
                 // bouncing.
                 if (GameParam.IsObjectActive)
                 {
-                    spriteBatch.Draw(TextureRight, new Rectangle(GameParam.PositionX, GameParam.PositionY, (int)(TextureRight.Width * ScreenWidth), (int)(TextureRight.Height * ScreenHeight)), Color.White);
+                    spriteBatch.Draw(TextureRight, new Rectangle(GameParam.PositionX, GameParam.PositionY, (int)(TextureRight.Width * m_scalingFactX), (int)(TextureRight.Height * m_scalingFactY)), Color.White);
                 }
 
                 if (m_move)
@@ -63,12 +63,12 @@ namespace KidsBalloon
                 }
                 // The bounds are checked after moving, so Y can overshoot by up to Speed. At speed
                 // 5, a Y of 418 reaches 423 before reversing.
-                if (GameParam.PositionY > 420 * ScreenHeight)
+                if (GameParam.PositionY > 420 * m_scalingFactY)
                 {
                     m_move = false;
                 }
 
-                if (GameParam.PositionY < (30 * ScreenHeight) )
+                if (GameParam.PositionY < (30 * m_scalingFactY) )
                 {
                     m_move = true;
                 }

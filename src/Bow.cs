@@ -17,7 +17,7 @@ namespace KidsBalloon
         {
         }
 
-        public override void Initialize(ContentBackup content, float width, float height)
+        public override void Initialize(ContentBackup content, float scalingFactX, float scalingFactY)
         {
             TextureRight = GameParam.BackUp.LoadTexture(GameParam.Images[0]);
         }

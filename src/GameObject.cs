@@ -56,7 +56,7 @@ namespace KidsBalloon
 
         #region methods
 
-        public virtual void Initialize(ContentBackup content, float width, float height)
+        public virtual void Initialize(ContentBackup content, float scalingFactX, float scalingFactY)
         {
         }
 

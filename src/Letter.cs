@@ -40,18 +40,18 @@ namespace KidsBalloon
             set;
         }
         /// <summary>
-        /// width of screen
+        /// horizontal scale factor of screen
         /// </summary>
-        public float m_screenWidth
+        public float ScalingFactX
         {
             get;
             set;
         }
 
         /// <summary>
-        /// height of screen
+        /// vertical scale factor of screen
         /// </summary>
-        public float m_screenHeight
+        public float ScalingFactY
         {
             get;
             set;
@@ -133,23 +133,23 @@ namespace KidsBalloon
         /// <summary>
         /// create the letter with its parameters
         /// </summary>      
-        public Letter(ObjectParams m_ObjectParams)
-            : base(m_ObjectParams)
+        public Letter(ObjectParams objectParams)
+            : base(objectParams)
             { }
         
         /// <summary>
         /// initialize the letter attributes
         /// </summary>
-        public override void Initialize(ContentBackup content, float width, float height)
+        public override void Initialize(ContentBackup content, float scalingFactX, float scalingFactY)
         {
             //set content manager
             Content = content;
 
-            //set screen width
-            m_screenWidth=width;
+            //set horizontal scale factor
+            ScalingFactX=scalingFactX;
 
-            //set screen height
-            m_screenHeight = height;
+            //set vertical scale factor
+            ScalingFactY = scalingFactY;
 
             //set object status
             GameParam.IsObjectActive = true;
@@ -168,13 +168,13 @@ namespace KidsBalloon
                 if (GameParam.ObjectName == "Letter")
                 {
                     spriteBatch.Draw(TextureRight, new Rectangle(GameParam.PositionX, GameParam.PositionY,
-                        (int)(TextureRight.Width * m_screenWidth), (int)(TextureRight.Height * m_screenHeight)), Color.White);
+                        (int)(TextureRight.Width * ScalingFactX), (int)(TextureRight.Height * ScalingFactY)), Color.White);
                 }
 
                 if (GameParam.ObjectName == "Letter1")
                 {
                     spriteBatch.Draw(TextureRight, new Rectangle(GameParam.PositionX, GameParam.PositionY,
-                        (int)(TextureRight.Width * m_screenWidth), (int)(TextureRight.Height * m_screenHeight)), Color.Red);
+                        (int)(TextureRight.Width * ScalingFactX), (int)(TextureRight.Height * ScalingFactY)), Color.Red);
                 }
               
             }
