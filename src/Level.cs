@@ -20,8 +20,8 @@ namespace KidsBalloon
         /// <summary>
         /// The bow position is in reference coordinates and is multiplied by the scale factors.
         /// </summary>
-        const  int m_bowPosX = 100;
-        const int m_bowPosY = 300;
+        const  int BowPosX = 100;
+        const int BowPosY = 300;
 
         public event Retry RetryEvent;
         public event Success SuccessEvent;
@@ -90,8 +90,8 @@ namespace KidsBalloon
             Ballons = new List<Ballon>();
             Letters = new List<Letter>();
             Songs = new List<Song>();
-            m_bow = new Bow(new ObjectParams { Sprite = sprite, PositionX = (int) (m_bowPosX * m_scalingFactX), PositionY = (int)(m_bowPosY * m_scalingFactY), Images = new string[] { "Content/Others/FirstBow" }, IsRight = true, ObjectName = "Bow", IsObjectActive = true, ObjectId = 1, BackUp = ContentBackUp });
-            m_arrow = new Arrow(new ObjectParams { Sprite = sprite, PositionX = (int) (m_bowPosX * m_scalingFactX), PositionY = (int)(m_bowPosY * m_scalingFactY), Images = new string[] { "Content/Others/arrow" }, IsRight = true, ObjectName = "Arrow", IsObjectActive = false, ObjectId = 20, BackUp = ContentBackUp });
+            m_bow = new Bow(new ObjectParams { Sprite = sprite, PositionX = (int) (BowPosX * m_scalingFactX), PositionY = (int)(BowPosY * m_scalingFactY), Images = new string[] { "Content/Others/FirstBow" }, IsRight = true, ObjectName = "Bow", IsObjectActive = true, ObjectId = 1, BackUp = ContentBackUp });
+            m_arrow = new Arrow(new ObjectParams { Sprite = sprite, PositionX = (int) (BowPosX * m_scalingFactX), PositionY = (int)(BowPosY * m_scalingFactY), Images = new string[] { "Content/Others/arrow" }, IsRight = true, ObjectName = "Arrow", IsObjectActive = false, ObjectId = 20, BackUp = ContentBackUp });
             // Bow and arrow reference each other. The arrow starts inactive until the first
             // release.
             m_bow.ReferenceObject = m_arrow;
@@ -131,8 +131,8 @@ namespace KidsBalloon
                     m_drag = true;
                     m_bow.m_bowFreezCount++;
                     m_arrow.GameParam.IsObjectActive = true;
-                    m_bow.GameParam.PositionX = (int) (100 * m_scalingFactX);
-                    m_bow.GameParam.PositionY =(int)(300 * m_scalingFactY);
+                    m_bow.GameParam.PositionX = (int) (BowPosX * m_scalingFactX);
+                    m_bow.GameParam.PositionY =(int)(BowPosY * m_scalingFactY);
                 }
             }
         }
@@ -180,9 +180,9 @@ namespace KidsBalloon
                 cnt = 0;
                 m_arrow.m_angle = 0;
                 m_arrow.m_released = false;
-                m_bow.GameParam.PositionX = (int) (100 * m_scalingFactX);
-                m_arrow.GameParam.PositionX = (int) (100 * m_scalingFactX);
-                m_arrow.GameParam.PositionY = (int) (300 * m_scalingFactY);
+                m_bow.GameParam.PositionX = (int) (BowPosX * m_scalingFactX);
+                m_arrow.GameParam.PositionX = (int) (BowPosX * m_scalingFactX);
+                m_arrow.GameParam.PositionY = (int) (BowPosY * m_scalingFactY);
                 m_hit = false;
                 m_arrPosCheck = false;
             }
@@ -197,19 +197,19 @@ namespace KidsBalloon
 
                     // The arrow box uses the unscaled texture size, while the balloon box uses the
                     // scaled size.
-                    Microsoft.Xna.Framework.Rectangle r1 = new Rectangle(m_arrow.GameParam.PositionX, m_arrow.GameParam.PositionY,
+                    Rectangle arrowRect = new Rectangle(m_arrow.GameParam.PositionX, m_arrow.GameParam.PositionY,
                     m_arrow.TextureRight.Width, m_arrow.TextureRight.Height);
 
                     // The balloon box starts half a texture width right and one seventeenth of its
                     // height down. For an 80x120 texture at (400,100), it starts at (440,107).
-                    Microsoft.Xna.Framework.Rectangle r2 = new Rectangle(b.GameParam.PositionX + b.TextureRight.Width / 2,
+                    Rectangle ballonRect = new Rectangle(b.GameParam.PositionX + b.TextureRight.Width / 2,
                     b.GameParam.PositionY + b.TextureRight.Height / 17, (int)(b.TextureRight.Width * m_scalingFactX), (int)(b.TextureRight.Height * m_scalingFactY));
-                    // With unique ids, k is b itself. With duplicate ids, all of them share IsHit
-                    // through the first match.
-                    var k = Ballons.FirstOrDefault(g => g.GameParam.ObjectId == b.GameParam.ObjectId);
+                    // With unique ids, firstWithId is b itself. With duplicate ids, all of them share
+                    // IsHit through the first match.
+                    var firstWithId = Ballons.FirstOrDefault(g => g.GameParam.ObjectId == b.GameParam.ObjectId);
                     // A hit needs overlapping rectangles, an active arrow and balloon, an armed
                     // shot (m_drag) and a balloon not already marked IsHit.
-                    if (r1.Intersects(r2) && m_arrow.GameParam.IsObjectActive && b.GameParam.IsObjectActive && m_drag && !k.IsHit)
+                    if (arrowRect.Intersects(ballonRect) && m_arrow.GameParam.IsObjectActive && b.GameParam.IsObjectActive && m_drag && !firstWithId.IsHit)
                     {
                         // Only the two newest revealed balloons, m_maxId and m_maxId - 1, are
                         // judged. Hits on older ones are ignored and leave m_drag set.
@@ -227,7 +227,7 @@ namespace KidsBalloon
                                 b.GameParam.IsObjectActive = false;
                                 m_arrow.GameParam.IsObjectActive = false;
                                 m_ballonHitFrame++;
-                                k.IsHit = true;
+                                firstWithId.IsHit = true;
                                 if (EnableSounds)
                                 {
                                     // Songs is indexed by the number of correct hits. It needs at
@@ -298,10 +298,10 @@ namespace KidsBalloon
                 SuccessEvent(level);
         }
 
-        protected void RaiseNextLevelEvent(int m_levelNumber, bool st, int succlevel)
+        protected void RaiseNextLevelEvent(int level, bool status, int succlevel)
         {
             if (NextLevelEvent != null)
-                NextLevelEvent(m_levelNumber, st, succlevel);
+                NextLevelEvent(level, status, succlevel);
         }
 
         protected void RaiseExitEvent()
