@@ -14,11 +14,9 @@ namespace KidsBalloon
 			try{    
 			
 			
-				Environment.SpecialFolder myDoc = Environment.SpecialFolder.ApplicationData;
-		
 			// Save and load must build the same folder and file name, or saved progress is never
 			// read back.
-			var dataPath = Path.Combine (Environment.GetFolderPath (myDoc),"kidsBalloon.xml");
+			var dataPath = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData),"kidsBalloon.xml");
 			var serializer = new SharpSerializer();
 			serializer.Serialize(data,dataPath);
 			}
@@ -38,12 +36,9 @@ namespace KidsBalloon
 			try
 			{
 
-				Environment.SpecialFolder myDoc = Environment.SpecialFolder.ApplicationData;
-
-				var dataPath = Path.Combine (Environment.GetFolderPath (myDoc),"kidsBalloon.xml");
+				var dataPath = Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.ApplicationData),"kidsBalloon.xml");
 				var serializer = new SharpSerializer();
-				GameData d1=(GameData)serializer.Deserialize(dataPath);
-				return d1;
+				return (GameData)serializer.Deserialize(dataPath);
 
 			}
 

@@ -28,15 +28,13 @@ namespace admobDemo.AndroidPhone.ad
         /// </summary>
         public static InterstitialAd CustomBuild (this InterstitialAd ad)
         {
-            AdRequest.Builder b = new AdRequest.Builder();
-            ad.LoadAd(b.Build());
+            ad.LoadAd(new AdRequest.Builder().Build());
             return ad;
         }
 
          public static AdView CustomBuild(this AdView ad)
         {
-            AdRequest.Builder b = new AdRequest.Builder();
-            ad.LoadAd(b.Build());
+            ad.LoadAd(new AdRequest.Builder().Build());
             return ad;
         }
     }
