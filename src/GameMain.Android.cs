@@ -53,10 +53,10 @@ namespace KidsBalloon
             m_gameView = new GameView();
             layout.AddView(m_gameView.Window);
 
-            m_bannerAd = admobDemo.AndroidPhone.ad.AdWrapper.ConstructStandardBanner(this, AdSize.SmartBanner, "ca-app-pub-0000000000000000/0000000000");
-            admobDemo.adlistener l=new admobDemo.adlistener();
-            l.AdLoaded +=(() => {});
-            m_bannerAd.AdListener = l;
+            m_bannerAd = AdWrapper.ConstructStandardBanner(this, AdSize.SmartBanner, "ca-app-pub-0000000000000000/0000000000");
+            admobDemo.adlistener listener=new admobDemo.adlistener();
+            listener.AdLoaded +=(() => {});
+            m_bannerAd.AdListener = listener;
             // The ad request starts before the banner is attached to the layout.
             m_bannerAd.CustomBuild();
             linLayout.AddView(m_bannerAd);
