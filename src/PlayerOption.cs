@@ -41,16 +41,15 @@ namespace KidsBalloon
 
             // The touch becomes a box of 50 design units extending right and down, so a tap
             // slightly left of or above a button still counts.
-            Rectangle temprectangle = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, (int)(50 * m_scalingFactX), (int)(50 * m_scalingFactY));
+            Rectangle touchRect = new Rectangle((int)gesture.Position.X, (int)gesture.Position.Y, (int)(50 * m_scalingFactX), (int)(50 * m_scalingFactY));
 
-            if (temprectangle.Intersects(m_resumeRect))
+            if (touchRect.Intersects(m_resumeRect))
             {
-                int num = GameInfo.LevelCompleted;
                 // Zero means no level is completed, so Resume does nothing.
-                if (num != 0)
-                    RaiseNextLevelEvent(num, false, 457);
+                if (GameInfo.LevelCompleted != 0)
+                    RaiseNextLevelEvent(GameInfo.LevelCompleted, false, 457);
             }
-            if (temprectangle.Intersects(m_playFrmBeginRect))
+            if (touchRect.Intersects(m_playFrmBeginRect))
             {
                 RaiseNextLevelEvent(1, false, 457);
             }
