@@ -36,17 +36,17 @@ namespace KidsBalloon
 		Rectangle 					m_level3GiftBox2Rect;
 		Rectangle					m_level3GiftBox3Rect;
 		/// <summary>
-		/// m_giftcnt is the 1-based gift shown for the open box. m_giftcnt1 is how many gifts that
+		/// m_currentGift is the 1-based gift shown for the open box. m_giftsInBox is how many gifts that
 		/// box holds; it stays 0 until Draw first sets it.
 		/// </summary>
-		int							m_giftcnt			= 1;
-		int	 						m_giftcnt1;
-		bool 						m_bgift = 			false;
-		bool 						m_bgift1 = 			false;
+		int							m_currentGift			= 1;
+		int	 						m_giftsInBox;
+		bool 						m_box1Open = 			false;
+		bool 						m_giftShown = 			false;
 		bool 						m_start = 			false;
-		bool 						m_bgift2 = 			false;
+		bool 						m_box2Open = 			false;
 		bool 						m_gameOver 	= 		false;
-		bool 						m_bgift3 = 			false;
+		bool 						m_box3Open = 			false;
 		int							m_levelCompletedCount;
 		Texture2D					m_giftbox2;
 		/// <summary>
@@ -133,35 +133,35 @@ namespace KidsBalloon
 			Rectangle mouseRectangle = new Rectangle ((int)gesture.Position.X, (int)gesture.Position.Y, 50, 50);
 			if (m_levelNumber == 1) {
 				if (mouseRectangle.Intersects (m_level1GiftBoxRect)) {
-					m_bgift = true;
+					m_box1Open = true;
 					m_start = false;
 
 				}
 			} else if (m_levelNumber == 2) {
 				// One touch overlapping two boxes sets both flags; Draw then shows the later box.
 				if (mouseRectangle.Intersects (m_level2GiftBox1Rect)) {
-					m_bgift = true;
+					m_box1Open = true;
 					m_start = false;
 
 				}
 				if (mouseRectangle.Intersects (m_level2GiftBox2Rect)) {
-					m_bgift2 = true;
+					m_box2Open = true;
 					m_start = false;
 
 				}
 			} else if (m_levelNumber == 3) {
 				if (mouseRectangle.Intersects (m_level3GiftBox1Rect)) {
-					m_bgift = true;
+					m_box1Open = true;
 					m_start = false;
 
 				}
 				if (mouseRectangle.Intersects (m_level3GiftBox2Rect)) {
-					m_bgift2 = true;
+					m_box2Open = true;
 					m_start = false;
 
 				}
 				if (mouseRectangle.Intersects (m_level3GiftBox3Rect)) {
-					m_bgift3 = true;
+					m_box3Open = true;
 					m_start = false;
 
 				}
@@ -169,7 +169,7 @@ namespace KidsBalloon
 			else if (m_levelNumber == 4) 
 			{
 				if (mouseRectangle.Intersects (m_level1GiftBoxRect)) {
-					m_bgift = true;
+					m_box1Open = true;
 					m_start = false;
 				}
 				m_gameOver = true;
@@ -177,29 +177,29 @@ namespace KidsBalloon
 			else if (m_levelNumber == 5)
 			{
 				if (mouseRectangle.Intersects (m_level1GiftBoxRect)) {
-					m_bgift = true;
+					m_box1Open = true;
 					m_start = false;
 				}
 				m_gameOver = true;
 			}
-			// m_bgift1 is only set by Draw, so the arrows and page button respond only once a gift
+			// m_giftShown is only set by Draw, so the arrows and page button respond only once a gift
 			// has been drawn.
-			if (m_bgift1) {
+			if (m_giftShown) {
 				// The counter wraps to 1 after the last gift, e.g. with four gifts the fifth tap
 				// shows the first again; the previous arrow steps back, from the first to the last.
 				if (mouseRectangle.Intersects (m_nextGiftRect)) {
-					m_giftcnt++;
-					if (m_giftcnt > m_giftcnt1) {
-						m_giftcnt = 1;
+					m_currentGift++;
+					if (m_currentGift > m_giftsInBox) {
+						m_currentGift = 1;
 						m_gameOver = true;
 					}
 				}
 
 				if (mouseRectangle.Intersects (m_prevGiftRect)) {
-					m_giftcnt--;
-					if (m_giftcnt < 1) {
+					m_currentGift--;
+					if (m_currentGift < 1) {
 						m_gameOver = true;
-						m_giftcnt = m_giftcnt1;
+						m_currentGift = m_giftsInBox;
 					}
 				}
 				if (mouseRectangle.Intersects (m_succPageRect)) {
@@ -273,11 +273,11 @@ namespace KidsBalloon
 			}
 
 			// Each open-box block redraws the full-screen overlay, so when several flags are set
-			// the last block decides what is shown and sets m_giftcnt1 last.
-			if (m_bgift) {
+			// the last block decides what is shown and sets m_giftsInBox last.
+			if (m_box1Open) {
 				SpriteBatch.Draw (m_success1, new Rectangle (0, 0, (int)(m_success1.Width*m_scalingFactX), (int)(m_success1.Height*m_scalingFactY)), Color.White);
 				if (m_levelNumber == 1) {
-						switch (m_giftcnt) {
+						switch (m_currentGift) {
 						case 1:
 						// Integer division runs before scaling: a 500 px wide gift becomes 100,
 						// then 150 at scale 1.5. The Width*3/4 cases multiply first, e.g. 200
@@ -300,9 +300,9 @@ namespace KidsBalloon
 						}
 					// The wrap limit is rewritten every frame for the box just drawn; Update
 					// compares the counter against it.
-					m_giftcnt1 = 4;
+					m_giftsInBox = 4;
 					} else if (m_levelNumber == 2) {
-						switch (m_giftcnt) {
+						switch (m_currentGift) {
 						case 1:
 
 							SpriteBatch.Draw (m_gift, new Rectangle ((int)(250*m_scalingFactX),(int)(150f*m_scalingFactY), (int)(m_gift.Width /3* m_scalingFactX), (int)(m_gift.Height/3* m_scalingFactY)), Color.White);
@@ -314,9 +314,9 @@ namespace KidsBalloon
 							SpriteBatch.Draw (m_gift1, new Rectangle ((int)(250*m_scalingFactX),(int)(150f*m_scalingFactY), (int)((m_gift1.Width+100) * m_scalingFactX), (int)((m_gift1.Height+100) * m_scalingFactY)), Color.White);
 								break;
 						}
-					m_giftcnt1 = 2;
+					m_giftsInBox = 2;
 					} else if (m_levelNumber == 3) {
-						switch (m_giftcnt) {
+						switch (m_currentGift) {
 						case 1:
 
 							SpriteBatch.Draw (m_gift, new Rectangle ((int)(200*m_scalingFactX),(int)(110f*m_scalingFactY), (int)(m_gift.Width/2 * m_scalingFactX), (int)(m_gift.Height/2 * m_scalingFactY)), Color.White);
@@ -326,10 +326,10 @@ namespace KidsBalloon
 							SpriteBatch.Draw (m_gift1, new Rectangle ((int)(260*m_scalingFactX),(int)(160f*m_scalingFactY), (int)(m_gift1.Width/2 * m_scalingFactX), (int)(m_gift1.Height/2 * m_scalingFactY)), Color.White);
 								break;
 						}
-					m_giftcnt1 = 2;
+					m_giftsInBox = 2;
 					} 
 				else if (m_levelNumber == 4) {
-					switch (m_giftcnt) {
+					switch (m_currentGift) {
 					case 1:
 
 						SpriteBatch.Draw (m_gift, new Rectangle ((int)(300*m_scalingFactX),(int)(110f*m_scalingFactY), (int)(m_gift.Width * m_scalingFactX), (int)(m_gift.Height * m_scalingFactY)), Color.White);
@@ -344,10 +344,10 @@ namespace KidsBalloon
 						SpriteBatch.Draw (m_gift2, new Rectangle ((int)(300*m_scalingFactX),(int)(120f*m_scalingFactY), (int)(m_gift2.Width * m_scalingFactX), (int)(m_gift2.Height * m_scalingFactY)), Color.White);
 						break;
 					}
-					m_giftcnt1=3;
+					m_giftsInBox=3;
 				} 
 				else if (m_levelNumber == 5) {
-					switch (m_giftcnt) {
+					switch (m_currentGift) {
 					case 1:
 
 						SpriteBatch.Draw (m_gift, new Rectangle ((int)(290*m_scalingFactX),(int)(110f*m_scalingFactY), (int)(m_gift.Width * m_scalingFactX), (int)(m_gift.Height * m_scalingFactY)), Color.White);
@@ -361,18 +361,18 @@ namespace KidsBalloon
 						SpriteBatch.Draw (m_gift2, new Rectangle ((int)(290*m_scalingFactX),(int)(120f*m_scalingFactY), (int)(m_gift2.Width * m_scalingFactX), (int)(m_gift2.Height * m_scalingFactY)), Color.White);
 						break;
 					}
-					m_giftcnt1=3;
+					m_giftsInBox=3;
 				} 
 
 
-				m_bgift1 = true;
+				m_giftShown = true;
 			}
 
-			if (m_bgift2) {
+			if (m_box2Open) {
                 SpriteBatch.Draw (m_success1, new Rectangle (0, 0, (int)(m_success1.Width*m_scalingFactX), (int)(m_success1.Height*m_scalingFactY)), Color.White);
-				// m_giftcnt is shared by all boxes and not reset when another opens, so a new box
+				// m_currentGift is shared by all boxes and not reset when another opens, so a new box
 				// starts at the gift the previous one had reached.
-				switch (m_giftcnt) {
+				switch (m_currentGift) {
 				case 1:
 					if (m_levelNumber == 2) {
 						SpriteBatch.Draw (m_gift2, new Rectangle ((int)(250*m_scalingFactX),(int)(150f*m_scalingFactY), (int)(m_gift2.Width * m_scalingFactX), (int)(m_gift2.Height * m_scalingFactY)), Color.White);
@@ -388,16 +388,16 @@ namespace KidsBalloon
 					}
 					break;
 				}
-				// m_bgift2 is never cleared, so from here on this box is drawn over the first one
+				// m_box2Open is never cleared, so from here on this box is drawn over the first one
 				// in every frame.
-				m_bgift = false;
-				m_bgift1 = true;
-				m_giftcnt1 = 2;
+				m_box1Open = false;
+				m_giftShown = true;
+				m_giftsInBox = 2;
 			}
-			if (m_bgift3) 
+			if (m_box3Open) 
 			{
                 SpriteBatch.Draw (m_success1, new Rectangle (0, 0, (int)(m_success1.Width*m_scalingFactX), (int)(m_success1.Height*m_scalingFactY)), Color.White);
-				switch (m_giftcnt) 
+				switch (m_currentGift) 
 				{
 				case 1:
 					SpriteBatch.Draw (m_gift4, new Rectangle ((int)(290*m_scalingFactX),(int)(110f*m_scalingFactY), (int)(m_gift4.Width/2 * m_scalingFactX), (int)(m_gift4.Height/2 * m_scalingFactY)), Color.White);
@@ -408,9 +408,9 @@ namespace KidsBalloon
 					SpriteBatch.Draw (m_gift5, new Rectangle ((int)(290*m_scalingFactX),(int)(120f*m_scalingFactY), (int)(m_gift5.Width/2 * m_scalingFactX), (int)(m_gift5.Height/3 * m_scalingFactY)), Color.White);
 					break;
 				}
-				m_bgift = false;
-				m_bgift1 = true;
-				m_giftcnt1 = 2;
+				m_box1Open = false;
+				m_giftShown = true;
+				m_giftsInBox = 2;
 			}
 
 

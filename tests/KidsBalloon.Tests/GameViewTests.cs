@@ -135,12 +135,12 @@ namespace KidsBalloon.Tests
             ILevel success = driver.Game.CurrentScreen;
             driver.Tap(345, 205);
             driver.Tap(685, 220);
-            Assert.Equal(2, GameDriver.Field<int>(success, "m_giftcnt"));
+            Assert.Equal(2, GameDriver.Field<int>(success, "m_currentGift"));
             driver.Tap(95, 220);
-            Assert.Equal(1, GameDriver.Field<int>(success, "m_giftcnt"));
+            Assert.Equal(1, GameDriver.Field<int>(success, "m_currentGift"));
             // Level 1's box holds four gifts: back from the first is the last.
             driver.Tap(95, 220);
-            Assert.Equal(4, GameDriver.Field<int>(success, "m_giftcnt"));
+            Assert.Equal(4, GameDriver.Field<int>(success, "m_currentGift"));
         }
 
         [Fact]
