@@ -15,7 +15,7 @@ namespace KidsBalloon
     /// </summary>
     class Level : ILevel
     {
-        #region instructions
+        #region constants and events
 
         /// <summary>
         /// The bow position is in reference coordinates and is multiplied by the scale factors.
